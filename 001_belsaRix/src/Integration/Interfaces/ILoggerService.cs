@@ -1,0 +1,11 @@
+using System;
+
+namespace belsaRix.Integration.Interfaces
+{
+    public interface ILoggerService
+    {
+        void Warning(string message, Exception exception);
+
+        void Error(string message, Exception exception);
+    }
+}

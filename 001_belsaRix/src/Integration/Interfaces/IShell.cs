@@ -1,0 +1,18 @@
+using System;
+using Caliburn.PresentationFramework.ApplicationModel;
+
+namespace belsaRix.Integration.Interfaces
+{
+    public interface IShell
+    {
+        bool EnableMultipleSearch { get; }
+
+        IPresenter CurrentViewModel { get; }
+
+        void SwitchView<T>();
+
+        void SwitchView<T>(Action<T> prepare);
+
+        void Close();
+    }
+}
