@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using Microsoft.Web.Services3.Design;
 
 namespace belsaRix
@@ -184,7 +185,7 @@ namespace belsaRix
             itemSearch.Request[0].ItemPage = "1"; // doc: ...search results are divided into "pages"...
 
             AWSECommerceService awsService = new AWSECommerceService();
-            awsService.Destination = new System.Uri(DESTINATION);
+            awsService.Destination = new System.Uri(ConfigurationManager.AppSettings["AmazonDestination"] ?? DESTINATION);
 
             // Amazon requires that the message be signed using XmlDSig, WS->Security style.
             AmazonHmacAssertion amznHmacSoapExt = new AmazonHmacAssertion(MY_AWS_ID, MY_AWS_SECRET);

@@ -15,9 +15,9 @@ namespace belsaRix
 		{
 			// Registered before any form is created so exceptions on the UI thread during the
 			// message loop reach the handler instead of the default error dialog.
-			Application.ThreadException += new ThreadExceptionEventHandler(App_ThreadException);
-			Application.EnableVisualStyles();
-			Application.SetCompatibleTextRenderingDefault(false);
+			System.Windows.Forms.Application.ThreadException += new ThreadExceptionEventHandler(App_ThreadException);
+			System.Windows.Forms.Application.EnableVisualStyles();
+			System.Windows.Forms.Application.SetCompatibleTextRenderingDefault(false);
 
             // Only a Cancel result exits; any other way of closing the dialog continues startup.
             if (!Utils.AcceptedLicence())
@@ -26,7 +26,7 @@ namespace belsaRix
                 license.ShowDialog();
                 if (license.DialogResult == DialogResult.Cancel)
                 {
-                    Application.Exit();
+                    System.Windows.Forms.Application.Exit();
                     return;
                 }
             }
@@ -53,7 +53,7 @@ namespace belsaRix
             // The splash must close before Application.Run, which blocks until the main form
             // closes.
             screen.Close();
-			Application.Run(mainForm);
+			System.Windows.Forms.Application.Run(mainForm);
 		}
 
         private static belsaRix InitApplication(belsaRix mainForm)
@@ -80,14 +80,14 @@ namespace belsaRix
         {
             screen.Close();
             MessageBox.Show("To run this program iTunes version 7.4 or higher needs to be running on your computer.  You can get iTunes for free on apple.com", "belsaRix");
-            Application.Exit();
+            System.Windows.Forms.Application.Exit();
         }
 
         private static void App_ThreadException(object sender, ThreadExceptionEventArgs e)
         {
             Utils.ReportError("App", e.Exception);
             MessageBox.Show("Unknown error occured.  Application will close.", "belsaRix");
-            Application.Exit();
+            System.Windows.Forms.Application.Exit();
         }
 	}
 }
