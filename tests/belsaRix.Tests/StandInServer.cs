@@ -1,7 +1,9 @@
 using System;
+using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 using System.Net.Sockets;
+using System.Reflection;
 
 namespace belsaRix.Tests
 {
@@ -10,6 +12,16 @@ namespace belsaRix.Tests
     {
         public const int Port = 8732;
         private static Process _server;
+
+        // Under Mono the first web service client swaps the test domain's configuration for the web
+        // one, which does not read the tests' App.config: make that swap now and put it back.
+        static StandInServer()
+        {
+            FieldInfo configSystem = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static);
+            object clientConfiguration = configSystem.GetValue(null);
+            new AWSECommerceService().Dispose();
+            configSystem.SetValue(null, clientConfiguration);
+        }
 
         public static string Root
         {
@@ -31,7 +43,7 @@ namespace belsaRix.Tests
                 return;
             }
             _server = Process.Start(new ProcessStartInfo("python3", string.Format("\"{0}\" {1}", Path.Combine(Root, "stubs", "server", "server.py"), Port)) { UseShellExecute = false });
-            AppDomain.CurrentDomain.ProcessExit += (s, e) => Stop();
+            AppDomain.CurrentDomain.DomainUnload += (s, e) => Stop();
             for (int i = 0; i < 100 && !IsUp(); i++)
             {
                 System.Threading.Thread.Sleep(100);
