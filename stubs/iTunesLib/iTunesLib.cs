@@ -135,6 +135,7 @@ namespace iTunesLib
     {
         private string _artist;
         private string _album;
+        private string _location;
 
         public Library Library;
         public List<string> ArtworkFiles = new List<string>();
@@ -142,7 +143,10 @@ namespace iTunesLib
         public int Index { get; set; }
         public string Name { get; set; }
         public string Genre { get; set; }
-        public string Location { get; set; }
+        public string Location
+        {
+            get { return Library.Resolve(_location); }
+        }
         public string AlbumArtist { get; set; }
         public int TrackNumber { get; set; }
 
@@ -166,10 +170,9 @@ namespace iTunesLib
         // the image is kept beside the library; a read-only media file cannot take it, as in iTunes
         public IITArtwork AddArtworkFromFile(string filePath)
         {
-            string location = Library.Resolve(Location);
-            if (File.Exists(location) && new FileInfo(location).IsReadOnly)
+            if (File.Exists(Location) && new FileInfo(Location).IsReadOnly)
             {
-                throw new COMException("The file " + location + " is read-only.");
+                throw new COMException("The file " + Location + " is read-only.");
             }
             string file = Path.Combine("artwork", Guid.NewGuid().ToString("N") + Path.GetExtension(filePath));
             Directory.CreateDirectory(Path.GetDirectoryName(Library.Resolve(file)));
@@ -187,7 +190,7 @@ namespace iTunesLib
             _album = fields[3];
             Genre = fields[4];
             TrackNumber = fields[5] == null ? 0 : int.Parse(fields[5]);
-            Location = fields[6];
+            _location = fields[6];
             if (fields[7] != null)
             {
                 ArtworkFiles.AddRange(fields[7].Split('|'));
@@ -196,7 +199,7 @@ namespace iTunesLib
 
         public string Write()
         {
-            return string.Join("\t", Name, Artist, AlbumArtist, Album, Genre, TrackNumber, Location, string.Join("|", ArtworkFiles));
+            return string.Join("\t", Name, Artist, AlbumArtist, Album, Genre, TrackNumber, _location, string.Join("|", ArtworkFiles));
         }
     }
 
