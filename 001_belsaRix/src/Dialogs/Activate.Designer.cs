@@ -41,7 +41,7 @@ namespace belsaRix.Dialogs
             this.messageLabel.Name = "messageLabel";
             this.messageLabel.Size = new System.Drawing.Size(360, 36);
             this.messageLabel.TabIndex = 0;
-            this.messageLabel.Text = "The trial updates 50 albums. Enter your activation key to update the rest of your library.";
+            this.messageLabel.Text = "Activate belsaRix to go on updating your library. Enter your activation key.";
             // 
             // activationKey
             // 
