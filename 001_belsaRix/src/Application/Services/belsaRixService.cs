@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Linq;
 using System.IO;
 using System.Text;
@@ -15,6 +16,7 @@ namespace belsaRix.Application.Services
     public class belsaRixService : BelsaRixService
     {
         private const string SERVICE_ENDPOINT = "http://artwork-service.example/v1/";
+        private static string ServiceEndpoint { get { return ConfigurationManager.AppSettings["ArtworkSearchEndpoint"] ?? SERVICE_ENDPOINT; } }
         private ILoggerService _loggerService;
         private ILicenseService _licenseService;
 
@@ -34,7 +36,7 @@ namespace belsaRix.Application.Services
         public IList<RemoteArtwork> FindArtwork(string query)
         {
             var results = new List<RemoteArtwork>();
-            string url = String.Concat(SERVICE_ENDPOINT, query);
+            string url = String.Concat(ServiceEndpoint, query);
 
             try
             {
@@ -75,7 +77,7 @@ namespace belsaRix.Application.Services
             try
             {
 
-                HttpWebRequest request = WebRequest.Create(SERVICE_ENDPOINT) as HttpWebRequest;
+                HttpWebRequest request = WebRequest.Create(ServiceEndpoint) as HttpWebRequest;
                 request.Method = "POST";
                 request.ContentType = "application/json; charset=utf-8";
                 request.ContentLength = byteArray.Length;
@@ -92,7 +94,7 @@ namespace belsaRix.Application.Services
                 {
                     if(i.Results.Count > 0)
                     {
-                        results.Insert(i.ID, new RemoteArtwork(i.Results[0].AlbumUrl));
+                        results[i.ID] = new RemoteArtwork(i.Results[0].AlbumUrl);
                     }
                 }
             }

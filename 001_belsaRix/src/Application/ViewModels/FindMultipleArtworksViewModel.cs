@@ -76,6 +76,13 @@ namespace belsaRix.Application.ViewModels
             ActionFinishedLabel = "No artwork found";
         }
 
+        protected override void OnInitialize()
+        {
+            _worker = new BackgroundWorker { WorkerSupportsCancellation = true };
+            _worker.DoWork += (sender, e) => StartProcess();
+            _worker.RunWorkerAsync();
+        }
+
         private void StartProcess()
         {
             bool abortedProcess = false;

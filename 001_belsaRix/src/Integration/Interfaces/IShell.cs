@@ -9,9 +9,7 @@ namespace belsaRix.Integration.Interfaces
 
         IPresenter CurrentViewModel { get; }
 
-        void SwitchView<T>();
-
-        void SwitchView<T>(Action<T> prepare);
+        void SwitchView<T>(Action<T> prepare = null);
 
         void Close();
     }

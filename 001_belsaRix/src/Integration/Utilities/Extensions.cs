@@ -16,7 +16,7 @@ namespace belsaRix.Integration.Utilities
 
         // the constructor argument takes the app setting of that key, or the default when it is not set
         public static TInstance EqualToAppSetting<TInstance, TArgument>(this DependencyExpression<TInstance, TArgument> expression, string appSettingKey, string defaultValue)
-            where TInstance : ConstructorInstance<TInstance>
+            where TInstance : IConfiguredInstance
         {
             string value = ConfigurationManager.AppSettings[appSettingKey] ?? defaultValue;
             return expression.Is((TArgument)TypeDescriptor.GetConverter(typeof(TArgument)).ConvertFromInvariantString(value));

@@ -1,0 +1,12 @@
+using System.Windows.Controls;
+
+namespace belsaRix.Application.Views
+{
+    public partial class ActivateView : UserControl
+    {
+        public ActivateView()
+        {
+            InitializeComponent();
+        }
+    }
+}

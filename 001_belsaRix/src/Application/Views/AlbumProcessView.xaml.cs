@@ -1,0 +1,12 @@
+using System.Windows.Controls;
+
+namespace belsaRix.Application.Views
+{
+    public partial class AlbumProcessView : UserControl
+    {
+        public AlbumProcessView()
+        {
+            InitializeComponent();
+        }
+    }
+}
