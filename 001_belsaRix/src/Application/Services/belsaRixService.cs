@@ -89,6 +89,7 @@ namespace belsaRix.Application.Services
                 var reader = new StreamReader(request.GetResponse().GetResponseStream());
 
                 var response = reader.ReadToEnd();
+                reader.Close();
                 var json = JsonConvert.DeserializeObject<belsaRixServiceMultipleResults>(response);
                 foreach(var i in json.Albums)
                 {
