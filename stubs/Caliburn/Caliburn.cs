@@ -2,7 +2,8 @@
 // members the belsaRix WPF program uses: start-up, the presenter lifecycle (a presenter made current
 // is initialized once and activated), the view for a view model (its View attribute, or the
 // ...ViewModels.XViewModel -> ...Views.XView name) with the view model as DataContext, and named
-// buttons that call the view-model method of the same name. Nothing more.
+// buttons that call the view-model method of the same name, and Execute.OnUIThread for the view
+// models' background threads. Nothing more.
 using System;
 using System.Linq;
 using System.Reflection;
@@ -46,6 +47,7 @@ namespace Caliburn.Core
 
         public void Start()
         {
+            Caliburn.PresentationFramework.Invocation.Execute.UIDispatcher = System.Windows.Threading.Dispatcher.CurrentDispatcher;
             _container.Register(typeof(IBinder), View.Binder);
             _container.Register(typeof(IWindowManager), new WindowManager());
         }
@@ -122,6 +124,27 @@ namespace Caliburn.PresentationFramework
                 {
                     yield return descendant;
                 }
+            }
+        }
+    }
+}
+
+namespace Caliburn.PresentationFramework.Invocation
+{
+    // runs an action on the thread the framework was started on, or at once before it is started
+    public static class Execute
+    {
+        internal static System.Windows.Threading.Dispatcher UIDispatcher;
+
+        public static void OnUIThread(Action action)
+        {
+            if (UIDispatcher == null || UIDispatcher.CheckAccess())
+            {
+                action();
+            }
+            else
+            {
+                UIDispatcher.Invoke(System.Windows.Threading.DispatcherPriority.Normal, action);
             }
         }
     }

@@ -42,6 +42,7 @@ namespace belsaRix.Dialogs
             this.licenceText.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.licenceText.Size = new System.Drawing.Size(460, 260);
             this.licenceText.TabIndex = 0;
+            this.licenceText.TabStop = false;
             this.licenceText.Text = "belsaRix licence agreement\r\n\r\nbelsaRix finds cover art for the albums in your iTunes library and, when you ask it to, writes that art into your music files through iTunes.\r\n\r\nYou may use belsaRix on your own computer. Without an activation key it updates a limited number of albums; an activation key lifts that limit.\r\n\r\nCover art is found through online services. You are responsible for your use of the art that belsaRix finds.\r\n\r\nbelsaRix is provided as is, without warranty of any kind. Keep a backup of your library before you update it.";
             // 
             // accept

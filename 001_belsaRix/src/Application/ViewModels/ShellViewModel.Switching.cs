@@ -1,6 +1,7 @@
 using System;
 using belsaRix.Integration.Interfaces;
 using Caliburn.PresentationFramework.ApplicationModel;
+using Caliburn.PresentationFramework.Invocation;
 
 namespace belsaRix.Application.ViewModels
 {
@@ -11,22 +12,26 @@ namespace belsaRix.Application.ViewModels
             ((IShell)this).SwitchView(prepare);
         }
 
+        // view models are made and shown on the UI thread, whichever thread asks for them
         void IShell.SwitchView<T>(Action<T> prepare)
         {
-            ViewModel.Shell = this;
-            IPresenter current = CurrentPresenter;
-            T viewModel = _container.GetInstance<T>();
+            Execute.OnUIThread(() =>
+            {
+                ViewModel.Shell = this;
+                IPresenter current = CurrentPresenter;
+                T viewModel = _container.GetInstance<T>();
 
-            // a view model that switched to another view while it was made is not shown
-            if (CurrentPresenter != current)
-            {
-                return;
-            }
-            if (prepare != null)
-            {
-                prepare(viewModel);
-            }
-            SwitchView((ViewModel)(object)viewModel);
+                // a view model that switched to another view while it was made is not shown
+                if (CurrentPresenter != current)
+                {
+                    return;
+                }
+                if (prepare != null)
+                {
+                    prepare(viewModel);
+                }
+                SwitchView((ViewModel)(object)viewModel);
+            });
         }
 
         public void Close()
