@@ -16,9 +16,14 @@ namespace belsaRix.Application.Services
     public class belsaRixService : BelsaRixService
     {
         private const string SERVICE_ENDPOINT = "http://artwork-service.example/v1/";
-        private static string ServiceEndpoint { get { return ConfigurationManager.AppSettings["ArtworkSearchEndpoint"] ?? SERVICE_ENDPOINT; } }
         private ILoggerService _loggerService;
         private ILicenseService _licenseService;
+
+        // the endpoint the app settings give, or the service's own
+        private static string ServiceEndpoint
+        {
+            get { return ConfigurationManager.AppSettings["ArtworkSearchEndpoint"] ?? SERVICE_ENDPOINT; }
+        }
 
         public bool SupportsMultipleAlbumSearch()
         {
