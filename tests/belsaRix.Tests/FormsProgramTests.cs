@@ -13,7 +13,7 @@ namespace belsaRix.Tests
     {
         private static readonly Type Program = typeof(belsaRix).Assembly.GetType("belsaRix.Program");
 
-        private static void ForgetLicenceAndActivation()
+        public static void ForgetLicenceAndActivation()
         {
             Registry.CurrentUser.DeleteSubKeyTree("Software\\belsaRix", false);
         }

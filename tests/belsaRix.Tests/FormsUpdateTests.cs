@@ -12,7 +12,7 @@ namespace belsaRix.Tests
         public FormsUpdateTests()
         {
             StandInServer.Start();
-            Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree("Software\\belsaRix", false);
+            FormsProgramTests.ForgetLicenceAndActivation();
         }
 
         [Fact]
@@ -32,7 +32,7 @@ namespace belsaRix.Tests
 
                 Assert.Equal("Artwork for 1 albums and 2 tracks updated to iTunes.", FormsProgramTests.Status(form));
                 var tracks = library.Read();
-                byte[] cover = File.ReadAllBytes(Path.Combine(StandInServer.Root, "stubs", "server", "covers", "salt-water.png"));
+                byte[] cover = StandInServer.Cover("salt-water.png");
                 Assert.Equal(cover, library.ArtworkOf(tracks[0]));
                 Assert.Equal(cover, library.ArtworkOf(tracks[1]));
                 Assert.Equal("", tracks[2][7]);

@@ -36,6 +36,12 @@ namespace belsaRix.Tests
             }
         }
 
+        // a cover image as the server serves it
+        public static byte[] Cover(string name)
+        {
+            return File.ReadAllBytes(Path.Combine(Root, "stubs", "server", "covers", name));
+        }
+
         public static void Start()
         {
             if (_server != null && !_server.HasExited)

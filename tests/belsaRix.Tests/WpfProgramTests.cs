@@ -23,7 +23,7 @@ namespace belsaRix.Tests
         public WpfProgramTests()
         {
             StandInServer.Start();
-            Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree("Software\\belsaRix", false);
+            FormsProgramTests.ForgetLicenceAndActivation();
             // as App registers them
             _container = new Container(x =>
             {
@@ -60,11 +60,6 @@ namespace belsaRix.Tests
             WaitFor(() => shell.CurrentViewModel is FindMultipleArtworksViewModel && !((FindMultipleArtworksViewModel)shell.CurrentViewModel).IsRunning);
         }
 
-        private static byte[] Cover(string name)
-        {
-            return File.ReadAllBytes(Path.Combine(StandInServer.Root, "stubs", "server", "covers", name));
-        }
-
         [Fact]
         public void OpenRepositoryScansAndFindsArtworkForManyAlbums()
         {
@@ -77,8 +72,8 @@ namespace belsaRix.Tests
             WaitForMultipleSearch(shell);
 
             Assert.Null(Albums[0].Artwork);
-            Assert.Equal(Cover("northern-lights.png"), File.ReadAllBytes(Albums[1].Artwork.FilePath));
-            Assert.Equal(Cover("salt-water.png"), File.ReadAllBytes(Albums[2].Artwork.FilePath));
+            Assert.Equal(StandInServer.Cover("northern-lights.png"), File.ReadAllBytes(Albums[1].Artwork.FilePath));
+            Assert.Equal(StandInServer.Cover("salt-water.png"), File.ReadAllBytes(Albums[2].Artwork.FilePath));
             Assert.True(Albums[2].IsDirty);
         }
 
@@ -96,7 +91,7 @@ namespace belsaRix.Tests
 
             Assert.Equal("1 Found", search.FoundLabel);
             Assert.Equal("1 Missing", search.MissingLabel);
-            Assert.Equal(Cover("salt-water.png"), File.ReadAllBytes(Albums[1].Artwork.FilePath));
+            Assert.Equal(StandInServer.Cover("salt-water.png"), File.ReadAllBytes(Albums[1].Artwork.FilePath));
         }
 
         [Fact]
@@ -130,7 +125,7 @@ namespace belsaRix.Tests
             Assert.Equal(1, completed.UpdatedAlbums);
             Assert.Equal(2, completed.UpdatedTracks);
             var tracks = library.Read();
-            Assert.Equal(Cover("northern-lights.png"), library.ArtworkOf(tracks[1]));
+            Assert.Equal(StandInServer.Cover("northern-lights.png"), library.ArtworkOf(tracks[1]));
             Assert.Equal("", tracks[2][7]);
             Assert.False(Albums[0].IsDirty);
         }
