@@ -506,9 +506,9 @@ namespace belsaRix
                 // Column 3 is the get or remove artwork button column.
                 if (e.ColumnIndex == 3)
                 {
-                    if (albumView.SelectedRows.Count > 0)
+                    if (e.RowIndex >= 0)
                     {
-                        DataGridViewRow row = albumView.SelectedRows[0];
+                        DataGridViewRow row = albumView.Rows[e.RowIndex];
                         // The grid shows the album title as first seen, so lower-casing it gives
                         // the dictionary key.
                         AlbumItem album = _albumList[row.Cells["Album"].Value.ToString().ToLower()];

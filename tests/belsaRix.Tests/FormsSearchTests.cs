@@ -37,11 +37,17 @@ namespace belsaRix.Tests
             return FormsDriver.Field<Dictionary<string, AlbumItem>>(form, "_albumList")[album.ToLower()];
         }
 
-        private static void ClickCell(belsaRix form, string album, int column, string handler)
+        private static void ClickButton(belsaRix form, string album)
+        {
+            DataGridViewRow row = FormsProgramTests.Row(form, album);
+            FormsDriver.Call(form, "albumView_CellClick", null, new DataGridViewCellEventArgs(3, row.Index));
+        }
+
+        private static void DoubleClickCell(belsaRix form, string album)
         {
             DataGridViewRow row = FormsProgramTests.Row(form, album);
             row.Selected = true;
-            FormsDriver.Call(form, handler, null, new DataGridViewCellEventArgs(column, row.Index));
+            FormsDriver.Call(form, "albumView_CellDoubleClick", null, new DataGridViewCellEventArgs(1, row.Index));
         }
 
         [Fact]
@@ -73,13 +79,13 @@ namespace belsaRix.Tests
             {
                 var form = LoadWithoutSearch(driver);
 
-                ClickCell(form, "Salt Water [Deluxe Edition]", 3, "albumView_CellClick");
+                ClickButton(form, "Salt Water [Deluxe Edition]");
 
                 Assert.Equal("Artwork found for album \"Salt Water [Deluxe Edition]\".", FormsProgramTests.Status(form));
                 Assert.Equal(ItemStatus.ArtworkFound, Album(form, "Salt Water [Deluxe Edition]").Status);
                 Assert.Equal(ItemStatus.NotProcessed, Album(form, "Northern Lights").Status);
 
-                ClickCell(form, "Salt Water [Deluxe Edition]", 3, "albumView_CellClick");
+                ClickButton(form, "Salt Water [Deluxe Edition]");
 
                 Assert.False(Album(form, "Salt Water [Deluxe Edition]").HasArtwork);
                 Assert.Equal(ItemStatus.NotProcessed, Album(form, "Salt Water [Deluxe Edition]").Status);
@@ -93,7 +99,7 @@ namespace belsaRix.Tests
             using (var driver = new FormsDriver())
             {
                 var form = LoadWithoutSearch(driver);
-                ClickCell(form, "Northern Lights", 3, "albumView_CellClick");
+                ClickButton(form, "Northern Lights");
                 var positions = new List<string>();
                 driver.Answer<ChangeArtwork>(d =>
                 {
@@ -105,7 +111,7 @@ namespace belsaRix.Tests
                     FormsDriver.Click(d, "ok");
                 });
 
-                ClickCell(form, "Northern Lights", 1, "albumView_CellDoubleClick");
+                DoubleClickCell(form, "Northern Lights");
 
                 Assert.Equal(new[] { "1 of 2", "2 of 2" }, positions);
                 Assert.EndsWith("/covers/northern-lights-alt.png", Album(form, "Northern Lights").ArtworkList[1].ArtworkUrl);
@@ -119,7 +125,7 @@ namespace belsaRix.Tests
                     FormsDriver.Click(d, "ok");
                 });
 
-                ClickCell(form, "Unknown Tapes", 1, "albumView_CellDoubleClick");
+                DoubleClickCell(form, "Unknown Tapes");
 
                 AlbumItem album = Album(form, "Unknown Tapes");
                 Assert.Equal(ItemStatus.ArtworkFound, album.Status);
