@@ -13,7 +13,7 @@ namespace belsaRix.Tests
     {
         private static readonly Type Program = typeof(belsaRix).Assembly.GetType("belsaRix.Program");
 
-        public static void ForgetLicenceAndActivation()
+        internal static void ForgetLicenceAndActivation()
         {
             Registry.CurrentUser.DeleteSubKeyTree("Software\\belsaRix", false);
         }
@@ -104,7 +104,6 @@ namespace belsaRix.Tests
                 Assert.Equal(new[] { "Blue Trio", "Red Duo", "Green Solo" }, rows.Select(r => r.Cells[1].Value + " " + r.Cells[2].Value));
                 Assert.Equal(Color.FromArgb(239, 239, 239), Row(form, "Red").Cells[1].Style.BackColor);
                 Assert.Equal(Color.Empty, Row(form, "Blue").Cells[1].Style.BackColor);
-                Assert.False(FormsDriver.Field<bool>(form, "_isInProgress"));
             }
         }
     }

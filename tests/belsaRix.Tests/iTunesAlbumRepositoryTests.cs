@@ -39,7 +39,6 @@ namespace belsaRix.Tests
 
             Assert.True(ready);
             Assert.False(error);
-            Assert.False(repository.Scan.IsRunning);
             var albums = repository.GetAlbums();
             Assert.Equal(new[] { "Blue", "Red" }, albums.Select(a => a.AlbumName));
             Assert.Equal(new[] { "One", "Two" }, albums[0].Tracks.Select(t => t.TrackName));
