@@ -53,8 +53,9 @@ namespace belsaRix {
                         return ArtworkList[ActiveArtworkIndex].ArtworkImage;
                     }
                 } catch {
-                    ArtworkList.RemoveAt(ActiveArtworkIndex);
-                    if (HasNextArtwork) {
+                    // The next candidate moves up to the index of the one removed.
+                    if (ActiveArtworkIndex < ArtworkList.Count) ArtworkList.RemoveAt(ActiveArtworkIndex);
+                    if (ActiveArtworkIndex < ArtworkList.Count) {
                         return ActiveArtwork;
                     } else {
                         Status = ItemStatus.ArtworkNotFound;
@@ -72,8 +73,9 @@ namespace belsaRix {
                         return ArtworkList[ActiveArtworkIndex].ArtworkFile;
                     }
                 } catch {
-                    ArtworkList.RemoveAt(ActiveArtworkIndex);
-                    if (HasNextArtwork) {
+                    // The next candidate moves up to the index of the one removed.
+                    if (ActiveArtworkIndex < ArtworkList.Count) ArtworkList.RemoveAt(ActiveArtworkIndex);
+                    if (ActiveArtworkIndex < ArtworkList.Count) {
                         return ActiveArtworkFile;
                     }
                 }

@@ -11,6 +11,7 @@ namespace belsaRix
         private const string DESTINATION = "https://ecs.amazonaws.com/onca/soap?Service=AWSECommerceService";
         private const string MY_AWS_ID = "YOUR_AWS_ACCESS_KEY_ID";
         private const string MY_AWS_SECRET = "YOUR_AWS_SECRET_KEY";
+        private const string MY_ASSOCIATE_TAG = "YOUR_ASSOCIATE_TAG";
 
         public static AlbumItem Search(AlbumItem albumItem)
         {
@@ -45,9 +46,7 @@ namespace belsaRix
             string appid = "YOUR_YAHOO_APP_ID";
 
             string service = "http://boss.yahooapis.com/ysearch/{0}/v1/{1}?appid={2}&format={3}&count={4}";
-            // The query is inserted into the URL without escaping, so spaces or '&' in it change
-            // the request.
-            string url = string.Format(service, "images", query, appid, "xml", count);
+            string url = string.Format(service, "images", Uri.EscapeDataString(query), appid, "xml", count);
             
             try
             {
@@ -87,10 +86,8 @@ namespace belsaRix
             if (searchString.Contains("[") && searchString.Substring(searchString.IndexOf('[')).Contains("]"))
             {
                 int pFrom = searchString.IndexOf('[');
-                // IndexOf finds the first ']' in the whole string, so with "a ] b [x]" pTo comes
-                // before pFrom and Remove gets a negative length; the check above only ensures
-                // some ']' follows the first '['.
-                int pTo = searchString.IndexOf(']');
+                // The first ']' after the first '[', so a ']' before it is left alone.
+                int pTo = searchString.IndexOf(']', pFrom);
                 int length = (pTo - pFrom) + 1;
 
                 // Only the first bracketed group is removed; "[a] b [c]" keeps "[c]".
@@ -152,7 +149,7 @@ namespace belsaRix
                             {
                                 timedOut = true;
                             }
-                            catch (Exception) { break; }
+                            catch (Exception ex) { Utils.ReportError("GetArtworkFromAmazon", ex); break; }
                         }
                         if (timedOut)
                         {
@@ -174,7 +171,7 @@ namespace belsaRix
             // Setup request
             ItemSearch itemSearch = new ItemSearch();
             itemSearch.AWSAccessKeyId = MY_AWS_ID;
-            itemSearch.AssociateTag = MY_AWS_SECRET;
+            itemSearch.AssociateTag = MY_ASSOCIATE_TAG;
             // Search for "searchString" in Music section
             itemSearch.Request = new ItemSearchRequest[1];
             itemSearch.Request[0] = new ItemSearchRequest();
@@ -193,9 +190,7 @@ namespace belsaRix
 
             // search amazon ...
             ItemSearchResponse response = awsService.ItemSearch(itemSearch);
-            // Items[0] is indexed before a null check on Items, so a response whose Items is null
-            // throws here.
-            if (response != null && response.Items[0] != null && response.Items[0].Item != null)
+            if (response != null && response.Items != null && response.Items[0] != null && response.Items[0].Item != null)
             {
                 // Get the result
                 Item[] items = response.Items[0].Item;

@@ -49,9 +49,8 @@ namespace belsaRix {
                         if (!string.IsNullOrEmpty(_file)) {
                             _image = new Bitmap(_file);
                         }
-                        // A set url always fetches into a new temp file, replacing any bitmap read
-                        // from _file.
-                        if (!string.IsNullOrEmpty(_url)) {
+                        // Without a file a set url is fetched into a new temp file.
+                        else if (!string.IsNullOrEmpty(_url)) {
                             _file = Path.GetTempFileName();
                             WebClient web = new WebClient();
                             web.DownloadFile(_url, _file);

@@ -114,7 +114,7 @@ namespace belsaRix
                     IITFileOrCDTrack fileTrack = iTunesTrack as IITFileOrCDTrack;
                     // Only file or CD tracks get past here; a track of another kind has no file
                     // location and is skipped.
-                    if ((iTunesTrack != null) && (fileTrack.Location != null))
+                    if ((fileTrack != null) && (fileTrack.Location != null))
                     {
                         Utils.ReportAction(String.Format(
                             "adding iTunes track {0}, album {1}",
@@ -493,6 +493,8 @@ namespace belsaRix
         {
             String message = String.Format("Artwork for {0} albums and {1} tracks updated to iTunes.",
                                 _updatedAlbumsCount, _updatedTracksCount);
+            // The artwork found so far is sent, so a later search counts only what it finds.
+            _artworkFound = 0;
             StopProgressMode(message,false);
         }
         #endregion
@@ -531,7 +533,15 @@ namespace belsaRix
                                 StartProgressMode(String.Format("Finding artwork for album \"{0}\".", album.Album), 1);
                                 // The search runs on the UI thread, so the window does not respond
                                 // until it ends.
-                                AlbumSearch.Search(album);
+                                try
+                                {
+                                    AlbumSearch.Search(album);
+                                }
+                                catch
+                                {
+                                    MessageBox.Show("The service to get artwork for your albums is not available, please try later.",
+                                    "belsaRix service is not available");
+                                }
                                 if (album.Status == ItemStatus.ArtworkFound)
                                 {
                                     row.Cells[0].Value = album.ActiveArtwork;

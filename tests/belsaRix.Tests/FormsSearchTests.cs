@@ -23,7 +23,8 @@ namespace belsaRix.Tests
                 TestLibrary.Track("Morning", "Nora Lind", "Northern Lights"),
                 TestLibrary.Track("Harbour", "The Tide", "Salt Water [Deluxe Edition]"),
                 TestLibrary.Track("Avenue", "Metro", "City Nights Disc 1"),
-                TestLibrary.Track("Hiss", "Nobody", "Unknown Tapes"));
+                TestLibrary.Track("Hiss", "Nobody", "Unknown Tapes"),
+                TestLibrary.Track("Meadow", "Ana Moss [UK]", "Quiet Fields :]"));
         }
 
         private static belsaRix LoadWithoutSearch(FormsDriver driver)
@@ -60,7 +61,7 @@ namespace belsaRix.Tests
 
                 var form = FormsProgramTests.Load(driver);
 
-                Assert.Equal("Artwork found for 3 albums. Click \"Update to iTunes\" to submit.", FormsProgramTests.Status(form));
+                Assert.Equal("Artwork found for 4 albums. Click \"Update to iTunes\" to submit.", FormsProgramTests.Status(form));
                 Assert.True(FormsDriver.Field<Button>(form, "updateToITunes").Visible);
                 Assert.EndsWith("/covers/salt-water.png", Album(form, "Salt Water [Deluxe Edition]").ArtworkList[0].ArtworkUrl);
                 Assert.EndsWith("/covers/city-nights.png", Album(form, "City Nights Disc 1").ArtworkList[0].ArtworkUrl);
@@ -89,6 +90,10 @@ namespace belsaRix.Tests
 
                 Assert.False(Album(form, "Salt Water [Deluxe Edition]").HasArtwork);
                 Assert.Equal(ItemStatus.NotProcessed, Album(form, "Salt Water [Deluxe Edition]").Status);
+
+                ClickButton(form, "Quiet Fields :]");
+
+                Assert.EndsWith("/covers/quiet-fields.png", Album(form, "Quiet Fields :]").ArtworkList.Single().ArtworkUrl);
             }
         }
 
@@ -151,6 +156,12 @@ namespace belsaRix.Tests
                     Assert.Contains("MessageBoxForm: The service to get artwork for your albums is not available, please try later.", driver.Seen);
                     Assert.Equal("No new artwork found.", FormsProgramTests.Status(form));
                     Assert.Equal(ItemStatus.NotProcessed, Album(form, "Salt Water").Status);
+
+                    driver.AnswerMessage();
+                    ClickButton(form, "Salt Water");
+
+                    Assert.Equal(2, driver.Seen.Count(s => s.StartsWith("MessageBoxForm: The service")));
+                    Assert.False(FormsDriver.Field<bool>(form, "_isInProgress"));
                 }
             }
             finally

@@ -12,6 +12,7 @@ namespace belsaRix.Application.Services
 
         private const string MY_AWS_ID = "YOUR_AWS_ACCESS_KEY_ID";
         private const string MY_AWS_SECRET = "YOUR_AWS_SECRET_KEY";
+        private const string MY_ASSOCIATE_TAG = "YOUR_ASSOCIATE_TAG";
         private ILoggerService _loggerService;
         private ILicenseService _licenseService;
 
@@ -42,12 +43,12 @@ namespace belsaRix.Application.Services
             ItemSearch itemSearch = new ItemSearch();
             itemSearch.Request = new ItemSearchRequest[]{ request };
             itemSearch.AWSAccessKeyId = MY_AWS_ID;
-			itemSearch.AssociateTag = MY_AWS_SECRET;
+			itemSearch.AssociateTag = MY_ASSOCIATE_TAG;
 
             try
             {
                 ItemSearchResponse response = port.ItemSearch(itemSearch);
-                if(response != null && response.Items[0] != null && response.Items[0].Item != null)
+                if(response != null && response.Items != null && response.Items[0] != null && response.Items[0].Item != null)
                 foreach(var item in response.Items[0].Item)
                 {
                     if(item.LargeImage != null)

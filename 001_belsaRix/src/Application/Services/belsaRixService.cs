@@ -91,10 +91,9 @@ namespace belsaRix.Application.Services
                 requestDataStream.Write(byteArray, 0, byteArray.Length);
                 requestDataStream.Close();
 
-                var reader = new StreamReader(request.GetResponse().GetResponseStream());
-
-                var response = reader.ReadToEnd();
-                reader.Close();
+                string response;
+                using (var reader = new StreamReader(request.GetResponse().GetResponseStream()))
+                    response = reader.ReadToEnd();
                 var json = JsonConvert.DeserializeObject<belsaRixServiceMultipleResults>(response);
                 foreach(var i in json.Albums)
                 {
