@@ -106,6 +106,10 @@ namespace iTunes
             _scan.IsRunning = true;
             _scan.CurrentAlbum = null;
             _scan.TotalAlbums = 0;
+            _scan.HasFoundTotalAlbums = false;
+            // A new scan builds the albums again from the library.
+            _albums.Clear();
+            _albumList.Clear();
             // Scan counters are reset here so that progress readers see a fresh state before the
             // background work starts.
             Thread.RunInBackground(ScanTracks);
@@ -140,7 +144,8 @@ namespace iTunes
                     // The library track collection is 1-based, so index i maps to item i + 1.
                     IITFileOrCDTrack fileTrack = _tracks[i + 1] as IITFileOrCDTrack;
 
-                    if (!string.IsNullOrEmpty(fileTrack.Album) && !albumNames.Contains(fileTrack.Album))
+                    // The same tracks as the second pass counts, so AlbumsFinished reaches the total.
+                    if (fileTrack != null && fileTrack.Location != null && !string.IsNullOrEmpty(fileTrack.Album) && !albumNames.Contains(fileTrack.Album))
                     {
                         albumNames.Add(fileTrack.Album);
                         _scan.TotalAlbums++;
@@ -212,7 +217,7 @@ namespace iTunes
             {
                 _loggerService.Warning("Unexpected error", e);
                 RepositoryError(this, new EventArgs());
-                throw e;
+                throw;
             }
         }
     }

@@ -2,7 +2,8 @@
 // It holds only the members belsaRix uses. The library is a plain tab-separated file whose path
 // the environment variable ITUNES_LIBRARY gives, one track a line:
 //   name, artist, album artist, album, genre, track number, location, artwork files (split by |)
-// Relative paths are taken from the library file's folder. Every change (artwork added or deleted,
+// Relative paths are taken from the library file's folder; a location that is a url (it holds "://")
+// is a stream, a track that is no file or CD track. Every change (artwork added or deleted,
 // album or artist renamed) is written back to the file. Without a library file the constructor
 // throws COMException, as iTunes does when it is not there.
 using System;
@@ -78,7 +79,7 @@ namespace iTunesLib
 
         public IITTrack this[int index]
         {
-            get { return _tracks[index - 1]; }
+            get { return _tracks[index - 1].IsStream ? new StreamTrack(_tracks[index - 1]) : (IITTrack)_tracks[index - 1]; }
         }
     }
 
@@ -149,6 +150,10 @@ namespace iTunesLib
         }
         public string AlbumArtist { get; set; }
         public int TrackNumber { get; set; }
+        public bool IsStream
+        {
+            get { return _location != null && _location.Contains("://"); }
+        }
 
         public string Artist
         {
@@ -200,6 +205,29 @@ namespace iTunesLib
         public string Write()
         {
             return string.Join("\t", Name, Artist, AlbumArtist, Album, Genre, TrackNumber, _location, string.Join("|", ArtworkFiles));
+        }
+    }
+
+    // the track of a stream: the same track seen without its file
+    internal class StreamTrack : IITTrack
+    {
+        private readonly FileTrack _track;
+
+        public StreamTrack(FileTrack track)
+        {
+            _track = track;
+        }
+
+        public int Index { get { return _track.Index; } }
+        public string Name { get { return _track.Name; } }
+        public string Artist { get { return _track.Artist; } set { _track.Artist = value; } }
+        public string Album { get { return _track.Album; } set { _track.Album = value; } }
+        public string Genre { get { return _track.Genre; } }
+        public IITArtworkCollection Artwork { get { return _track.Artwork; } }
+
+        public IITArtwork AddArtworkFromFile(string filePath)
+        {
+            return _track.AddArtworkFromFile(filePath);
         }
     }
 

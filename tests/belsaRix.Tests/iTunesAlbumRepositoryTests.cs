@@ -31,7 +31,8 @@ namespace belsaRix.Tests
                 TestLibrary.Track("Intro", "Trio", ""),
                 TestLibrary.Track("One", "Trio", "Blue", "blue.png"),
                 TestLibrary.Track("Two", "Trio", "Blue"),
-                TestLibrary.Track("Three", "Duo", "Red"));
+                TestLibrary.Track("Three", "Duo", "Red"),
+                TestLibrary.Track("Live", "Radio", "On Air").Replace("Live.mp3", "http://radio.example/live"));
             library.AddFile("blue.png", new byte[] { 1, 2, 3 });
 
             bool ready, error;
@@ -45,6 +46,12 @@ namespace belsaRix.Tests
             Assert.Equal(new byte[] { 1, 2, 3 }, System.IO.File.ReadAllBytes(albums[0].Artwork.FilePath));
             Assert.Null(albums[1].Artwork);
             Assert.Equal(2, repository.Scan.TotalAlbums);
+
+            var again = new ManualResetEvent(false);
+            repository.Scan.Finished += (s, e) => again.Set();
+            repository.BeginScan();
+            Assert.True(again.WaitOne(10000));
+            Assert.Equal(new[] { "One", "Two" }, repository.GetAlbums().Single(a => a.AlbumName == "Blue").Tracks.Select(t => t.TrackName));
         }
 
         [Fact]
