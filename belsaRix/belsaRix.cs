@@ -183,7 +183,7 @@ namespace belsaRix
                             }
                             else
                             {
-                                album = (AlbumItem)_albumList[track.Album.ToLower()];
+                                album = _albumList[track.Album.ToLower()];
                                 album.TrackList.Add(track);
                             }
                         }

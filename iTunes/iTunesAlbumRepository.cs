@@ -102,14 +102,14 @@ namespace iTunes
 
         public void BeginScan()
         {
+            // A new scan builds the albums again from the library.
+            _albums.Clear();
+            _albumList.Clear();
             _scan.AlbumsFinished = 0;
             _scan.IsRunning = true;
             _scan.CurrentAlbum = null;
             _scan.TotalAlbums = 0;
             _scan.HasFoundTotalAlbums = false;
-            // A new scan builds the albums again from the library.
-            _albums.Clear();
-            _albumList.Clear();
             // Scan counters are reset here so that progress readers see a fresh state before the
             // background work starts.
             Thread.RunInBackground(ScanTracks);
